@@ -47,9 +47,10 @@ public class GAMEStates : MonoBehaviour
 		}
 
 
-		// While paused, timeScale and volume are never set here, so other code must zero them;
-		// resuming restores both to 1 every frame.
+		// While paused, timeScale and volume are zeroed every frame; resuming restores both to 1.
 		if (ispauseActive) {
+			AudioListener.volume = 0.0f;
+			Time.timeScale = 0.0f;//stop the game while paused
 			
 			// This starts a new coroutine every paused frame, and the coroutine only waits, so
 			// nothing depends on it finishing.

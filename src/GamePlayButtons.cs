@@ -24,6 +24,7 @@ public class GamePlayButtons : MonoBehaviour
 
 		public void Continue ()
 		{
+				GetComponent<GAMEStates> ().ispause (false);
 		}
 
 		public void Pause ()

@@ -175,14 +175,14 @@ public class LevelsScript : MonoBehaviour
 		}
 
 		/// <summary>
-		/// left always jumps straight to st and leaves count as it is, so the next right press
-		/// continues from the old count.
+		/// left always jumps straight to st and resets count, so the next right press shows nd.
 		/// </summary>
 		public void left ()
 		{
 				st.SetActive (true);
 				nd.SetActive (false);
 				rd.SetActive (false);
+				count = 0;
 		}
 
 		/// <summary>
@@ -198,7 +198,7 @@ public class LevelsScript : MonoBehaviour
 		}
 
 		/// <summary>
-		/// Returns to the main menu scene objects; sbublevel4 is left as it was.
+		/// Returns to the main menu scene objects and hides the sub-level panels.
 		/// </summary>
 		public void LBack ()
 		{
@@ -209,6 +209,7 @@ public class LevelsScript : MonoBehaviour
 				sbublevel1st.SetActive (false);
 				sbublevel2.SetActive (false);
 				sbublevel3.SetActive (false);
+				sbublevel4.SetActive (false);
 		}
 
 		/// <summary>
