@@ -116,7 +116,7 @@ namespace UnityEngine
 
 		public void StartCoroutine (string methodName)
 		{
-			StartCoroutine ((IEnumerator)GetType ().GetMethod (methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).Invoke (this, null));
+			StartCoroutine ((IEnumerator)Method (methodName).Invoke (this, null));
 		}
 
 		public void StartCoroutine (IEnumerator routine)
@@ -129,10 +129,16 @@ namespace UnityEngine
 			Console.WriteLine (message);
 		}
 
+		// The script's own method of that name, public or not.
+		MethodInfo Method (string methodName)
+		{
+			return GetType ().GetMethod (methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+		}
+
 		// Logs what a script throws and goes on, as the engine does; false when there is no such method.
 		internal bool Call (string methodName, object value = null)
 		{
-			var method = GetType ().GetMethod (methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+			var method = Method (methodName);
 			if (method == null)
 				return false;
 			try {
