@@ -27,13 +27,14 @@ public class GAMEStates : MonoBehaviour
 	// Update is called once per frame
 	void Update ()
 	{
-		// counter1 is 0 when idle; isfailed or isfinish sets it to 1, then it counts frames.
+		// counter1 is 0 when idle; isfailed or isfinish sets it to 1, then it counts frames, and
+		// it stays at -1 once a panel has shown, so neither can run again in this scene.
 		if (counter1 > 0) {
 			counter1 += 1;
 			// At 50 frames the panel shows and the game pauses, giving about 0.8 s of play after
 			// the end at 60 fps.
 			if (counter1 == 50) {
-				counter1 = 0;
+				counter1 = -1;
 				ispauseActive = true;
 				if (isfail) {
 					failed.SetActive (true);

@@ -106,6 +106,10 @@ public class LevelTests
 		Assert.Equal (0, Time.timeScale);
 		Engine.Frame (KeyCode.Escape);
 		Assert.False (Active ("pause") || Active ("butttons"));
+		Find ("Horse").SendMessage ("OnTriggerEnter", Find ("Finish").GetComponent<Collider> ());
+		Frames (50);
+		Assert.Equal (0, PlayerPrefs.GetInt ("opl"));
+		Assert.False (Active ("complete"));
 	}
 
 	[Fact]
