@@ -88,9 +88,9 @@ public class GAMEStates : MonoBehaviour
 	/// True hides the gameplay controls and shows the pause panel, false does the reverse; both set
 	/// the static ispauseActive flag.
 	/// </summary>
-	public void ispause(bool a)
+	public void ispause(bool paused)
 	{
-		if (a) {
+		if (paused) {
 			Canvasbtn.SetActive(false);
 			butttons.SetActive(false);
 

@@ -18,11 +18,11 @@ public class TouchPhase2 : MonoBehaviour {
 				Vector3 touchPos=Input.GetTouch(i).position;
 				// z of 4 places the spawn point 4 units in front of the camera.
 				touchPos.z=4;
-				Vector3 rayPos=myCam.ScreenToWorldPoint(touchPos);
+				Vector3 spawnPos=myCam.ScreenToWorldPoint(touchPos);
 				
 				// Each new touch spawns one projectile, so several fingers in one frame spawn
 				// several.
-				Instantiate(projectile,rayPos,Quaternion.identity);
+				Instantiate(projectile,spawnPos,Quaternion.identity);
 			}
 		}
 
